@@ -65,12 +65,12 @@ namespace AgeDB {
       string me = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
       int i = me.Length - 9;
       string st = me.Substring(0, i);
-      _productDir = st.Replace("file:///", "");
+      _productDir = new Uri(st).LocalPath;
 
       _docDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
       // The working database lives in the user's Documents folder. The template keeps its relative
       // name, which resolves against the current directory.
-      _mainDbFile = _docDir + @"\" + _mainDbFile;
+      _mainDbFile = System.IO.Path.Combine(_docDir, _mainDbFile);
 
       mnuEditSep.Visible = false;
       mnuEditModifyCase.Visible = false;
@@ -116,6 +116,9 @@ namespace AgeDB {
     /// splash give x = 327.
     /// </summary>
     private void frmMain_Resize(object sender, EventArgs e) {
+      if (_splash == null) {
+        return;
+      }
       int w = this.Width / 2;
       w -= _splash.Width / 2;
 
@@ -171,6 +174,11 @@ namespace AgeDB {
       _splash = f;
       f.ControlBox = false;
       f.Show();
+
+      Timer t = new Timer();
+      t.Interval = 3000;
+      t.Tick += new EventHandler(t_Tick);
+      t.Start();
     }
 
     private void t_Tick(object sender, EventArgs e) {
