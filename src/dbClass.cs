@@ -300,6 +300,7 @@ namespace AgeDB
 
 		public bool saveArchivedList(string[] list)
 		{
+			string prev = null;
 			int count = list.Length;
 			for( int i = 0; i < count; i++ )
 			{
@@ -309,6 +310,14 @@ namespace AgeDB
 				string lname = flds[0];
 				string val = flds[1];
 				string display = flds[2];
+
+				// Each archived list replaces the template's list of that name
+				//
+				if( lname != prev )
+				{
+					deleteListSelections( lname );
+					prev = lname;
+				}
 
 				// Shouldn't be blank
 				//
