@@ -226,7 +226,7 @@ namespace AgeDB
 			int y = drawPicture( graph, "LetterHead", r.Left, r.Top, r.Width );
 			string s = "Case: " + caseNumber + "\nAncestry: " + cboAncestry.Text + "\n\n" + rtbReport.Text;
 			SizeF sz = graph.MeasureString( s, Font, r.Width );
-			graph.DrawString( s, Font, Brushes.Black, new RectangleF( r.Left, y, r.Width, sz.Height ) );
+			graph.DrawString( s, Font, Brushes.Black, new RectangleF( r.Left, y, r.Width, r.Bottom - y ) );
 			drawPicture( graph, "Signature", r.Left, y + (int) sz.Height + 20, r.Width / 3 );
 		}
 
