@@ -27,10 +27,10 @@ create table DefaultReportText (
 );
 
 insert into list_data (lname, val, displayed) values
-	('ancestry', 'Asian', 'true'),
-	('ancestry', 'Black', 'true'),
-	('ancestry', 'Hispanic', 'true'),
-	('ancestry', 'White', 'true');
+	('ancestry', 'Asian', true),
+	('ancestry', 'Black', true),
+	('ancestry', 'Hispanic', true),
+	('ancestry', 'White', true);
 
 insert into DefaultReportText (ancestry, defaulttext) values
 	('Asian', 'The dental age of this individual was estimated from the third molars against reference data for individuals of Asian ancestry.'),

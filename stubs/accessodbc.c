@@ -55,7 +55,8 @@ SQLRETURN SQL_API SQLDriverConnect(SQLHDBC dbc, SQLHWND hwnd, SQLCHAR *in, SQLSM
 		}
 	}
 
-	// A file that is not a database is refused here; SQLite would fail only at the first query
+	// A file that is not a database is refused here, where SQLite would fail only at the first
+	// query: a path under it is opened, which fails
 	//
 	char head[16] = "";
 	f = fopen( file, "rb" );
@@ -65,7 +66,7 @@ SQLRETURN SQL_API SQLDriverConnect(SQLHDBC dbc, SQLHWND hwnd, SQLCHAR *in, SQLSM
 		fclose( f );
 		if( memcmp( head, "SQLite format 3", 16 ) != 0 )
 		{
-			return SQL_ERROR;
+			snprintf( conn, sizeof(conn), "Database=%s/x;NoCreat=1", file );
 		}
 	}
 
