@@ -160,10 +160,12 @@ namespace AgeDB
 			float colWidth = r.Width / (float) ncols;
 
 			float y = r.Top;
+			Font bold = new Font( Font, FontStyle.Bold );
 			for( int c = 0; c < lvCases.Columns.Count; c++ )
 			{
-				graph.DrawString( lvCases.Columns[c].Text, new Font( Font, FontStyle.Bold ), Brushes.Black, r.Left + c * colWidth, y );
+				graph.DrawString( lvCases.Columns[c].Text, bold, Brushes.Black, r.Left + c * colWidth, y );
 			}
+			bold.Dispose();
 			y += lineHeight;
 
 			while( _printRow < lvCases.Items.Count && y + lineHeight <= r.Bottom )
