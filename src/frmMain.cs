@@ -63,9 +63,7 @@ namespace AgeDB {
 
     private void frmMain_Load(object sender, EventArgs e) {
       string me = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
-      int i = me.Length - 9;
-      string st = me.Substring(0, i);
-      _productDir = new Uri(st).LocalPath;
+      _productDir = new Uri(me.Substring(0, me.Length - 9)).LocalPath;
 
       _docDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
       // The working database lives in the user's Documents folder. The template keeps its relative
@@ -138,22 +136,16 @@ namespace AgeDB {
       }
       string tname = ActiveMdiChild.GetType().Name;
       if (tname == "frmQuery") {
-        frmQuery fr;
-        fr = (frmQuery)ActiveMdiChild;
-        fr.print();
+        ((frmQuery)ActiveMdiChild).print();
       } else if (tname == "frmDetail") {
-        frmDetail fr;
-        fr = (frmDetail)ActiveMdiChild;
-        fr.print();
+        ((frmDetail)ActiveMdiChild).print();
       } else if (tname == "frmMolarView") {
-        frmMolarView fr;
-        fr = (frmMolarView)ActiveMdiChild;
-        fr.print();
+        ((frmMolarView)ActiveMdiChild).print();
       }
     }
 
     // Add a registration process for those forms that need menu help
-    public  void register(Form f) {
+    public void register(Form f) {
       // Only frmDetail and frmQuery change the menus, and other forms are ignored. The items stay
       // visible until unregister hides both groups.
       string tname = f.GetType().Name;
@@ -250,8 +242,7 @@ namespace AgeDB {
       openFile1.RestoreDirectory = true;
 
       if (openFile1.ShowDialog() == DialogResult.OK) {
-        string name;
-        name = openFile1.FileName;
+        string name = openFile1.FileName;
         // The current connection is closed before the chosen file is tried. A failed connect
         // leaves no database open.
         _db.close();
@@ -282,9 +273,7 @@ namespace AgeDB {
       }
       string tname = ActiveMdiChild.GetType().Name;
       if (tname == "frmQuery") {
-        frmQuery fr;
-        fr = (frmQuery)ActiveMdiChild;
-        fr.selectColumns();
+        ((frmQuery)ActiveMdiChild).selectColumns();
       }
     }
 
@@ -305,9 +294,7 @@ namespace AgeDB {
       }
       string tname = ActiveMdiChild.GetType().Name;
       if (tname == "frmDetail") {
-        frmDetail fr;
-        fr = (frmDetail)ActiveMdiChild;
-        fr.modifyCase();
+        ((frmDetail)ActiveMdiChild).modifyCase();
       }
     }
 
@@ -317,15 +304,12 @@ namespace AgeDB {
       }
       string tname = ActiveMdiChild.GetType().Name;
       if (tname == "frmDetail") {
-        frmDetail fr;
-        fr = (frmDetail)ActiveMdiChild;
+        frmDetail fr = (frmDetail)ActiveMdiChild;
         // The number is read before deleting. The query window is told only when deleteCase
         // reports success.
         string caseNum = fr.caseNumber;
-        bool b = fr.deleteCase();
-        if (b) {
-          frmQuery q;
-          q = (frmQuery)findWindow("frmQuery");
+        if (fr.deleteCase()) {
+          frmQuery q = (frmQuery)findWindow("frmQuery");
           if (q != null) {
             q.deletedCase(caseNum);
           }
@@ -339,9 +323,7 @@ namespace AgeDB {
       }
       string tname = ActiveMdiChild.GetType().Name;
       if (tname == "frmDetail") {
-        frmDetail fr;
-        fr = (frmDetail)ActiveMdiChild;
-        fr.editReport();
+        ((frmDetail)ActiveMdiChild).editReport();
       }
     }
 
@@ -351,9 +333,7 @@ namespace AgeDB {
       }
       string tname = ActiveMdiChild.GetType().Name;
       if (tname == "frmDetail") {
-        frmDetail fr;
-        fr = (frmDetail)ActiveMdiChild;
-        fr.exportToWord();
+        ((frmDetail)ActiveMdiChild).exportToWord();
       }
     }
 
@@ -381,16 +361,13 @@ namespace AgeDB {
 
       // Appends .mdb unless the last four characters already match it in any case. For example,
       // "backup" becomes "backup.mdb" and "Old.MDB" stays as it is.
-      int n = fname.Length;
-      int start = n - 4;
-      string s = fname.Substring(start).ToLower();
-      if (s != ".mdb") {
+      if (fname.Substring(fname.Length - 4).ToLower() != ".mdb") {
         fname = fname + ".mdb";
       }
       // Lists are read while still connected, because a blank start replaces the file. They are
       // written back into the fresh copy below.
-      string sqly = "select lname, val, displayed from list_data order by lname, val";
-      string[] sa = _db.doQueryList(sqly);
+      string sql = "select lname, val, displayed from list_data order by lname, val";
+      string[] lists = _db.doQueryList(sql);
 
       // The connection is released before the file is copied or deleted. Every path below
       // reconnects to the main file.
@@ -412,7 +389,7 @@ namespace AgeDB {
       try {
         // If the delete fails, the original file is kept and reconnected.
         System.IO.File.Delete(_mainDbFile);
-      } catch (Exception ) {
+      } catch (Exception) {
         MessageBox.Show("Error re-initializing database.");
         _db.connect(_mainDbFile);
         return;
@@ -421,10 +398,10 @@ namespace AgeDB {
 
       _db.connect(_mainDbFile);
       // Copy the saved list data into the new database
-      if (sa != null) {
+      if (lists != null) {
         // A null or empty result leaves the template's own lists untouched.
-        if (sa.Length > 0) {
-          _db.saveArchivedList(sa);
+        if (lists.Length > 0) {
+          _db.saveArchivedList(lists);
         }
       }
     }
