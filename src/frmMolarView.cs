@@ -52,7 +52,7 @@ namespace AgeDB {
       RectangleF rcClient;
       if (graph.VisibleClipBounds.X < 0) { // printer doesn't support printable area information	
         // Margins are scaled by 100 / m_fDpi. At 96 dpi, a margin of 100 becomes about 104.2.
-        RectangleF rcfMargin = (RectangleF)e.MarginBounds;
+        RectangleF rcfMargin = e.MarginBounds;
         rcClient = new RectangleF(rcfMargin.X / m_fDpi * 100,
                                    rcfMargin.Y / m_fDpi * 100,
                                    rcfMargin.Width / m_fDpi * 100,
@@ -63,9 +63,9 @@ namespace AgeDB {
         Rectangle rcMargin = e.MarginBounds;
         rcClient = new RectangleF(
                      rcMargin.Left - (e.PageBounds.Width - graph.VisibleClipBounds.Width) / 2,
-                     e.MarginBounds.Top - (e.PageBounds.Height - graph.VisibleClipBounds.Height) / 2,
-                     e.MarginBounds.Width,
-                     e.MarginBounds.Height);
+                     rcMargin.Top - (e.PageBounds.Height - graph.VisibleClipBounds.Height) / 2,
+                     rcMargin.Width,
+                     rcMargin.Height);
       }
       // Leaves two text lines clear at both top and bottom. With a 15-unit line, the height
       // shrinks by 60.
@@ -73,8 +73,7 @@ namespace AgeDB {
           RectangleF.Inflate(rcClient, 0, -2 * this.Font.GetHeight(graph));
 
       //draw the image
-      Image img;
-      img = pMolar.Image;
+      Image img = pMolar.Image;
       int dx = (int)rcfDrawRect.Left;
       int dy = (int)rcfDrawRect.Top;
       int dw = (int)rcfDrawRect.Width;
@@ -99,7 +98,7 @@ namespace AgeDB {
     }
 
     public void PrintPreview() {
-      m_printDoc.DocumentName = "Molar Staging";
+      m_printDoc.DocumentName = m_strTitle;
       m_previewDlg.ShowDialog(this);
     }
 
