@@ -209,9 +209,7 @@ namespace AgeDB
 						{
 							sbFields.Append(",");
 						}
-						string strVal = uht[key].ToString();
-						strVal = strVal.Replace( "'", "''" );
-						sbFields.Append( key + "='" + strVal + "'" );
+						sbFields.Append( key + "='" + sqlQuote( uht[key].ToString() ) + "'" );
 						break;
 				}
 			}
@@ -391,11 +389,9 @@ namespace AgeDB
 		/// <returns></returns>
 		public bool deleteCaseImage(string caseno, string imagename)
 		{
-			string sql = "";
-
 			// Do image update
 			//
-			sql = "update case_information set " + imagename + "=null where caseno=?";
+			string sql = "update case_information set " + imagename + "=null where caseno=?";
 			OdbcCommand cmd = new OdbcCommand( sql );
 			cmd.Connection = _conn;
 			cmd.Parameters.AddWithValue( "caseno", caseno );
@@ -415,15 +411,13 @@ namespace AgeDB
 		/// </summary>
 		private bool updateImages(string caseno, Hashtable images)
 		{
-			string sql = "";
-
 			// Do image update
 			//
 			foreach( string key in images.Keys )
 			{
 				// Each image gets its own statement. A failure returns false at once, so the
 				// images before it stay written and the ones after it are skipped.
-				sql = "update case_information set " + key + "=? where caseno=?";
+				string sql = "update case_information set " + key + "=? where caseno=?";
 				OdbcCommand cmd = new OdbcCommand( sql );
 				cmd.Connection = _conn;
 				OdbcParameterCollection p = cmd.Parameters;
@@ -729,8 +723,8 @@ namespace AgeDB
 			string[] a = _lastQryColumns;
 			// This reads the columns of the most recent query and throws if no query has yet set
 			// them.
-			long n = a.Length;
-			for( long i = 0; i < n; i++ )
+			int n = a.Length;
+			for( int i = 0; i < n; i++ )
 			{
 				string s = a[i].ToLower();
 				if( s == cname )
