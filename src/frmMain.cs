@@ -66,9 +66,9 @@ namespace AgeDB {
       _productDir = new Uri(me.Substring(0, me.Length - 9)).LocalPath;
 
       _docDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-      // The working database lives in the user's Documents folder. The template keeps its relative
-      // name, which resolves against the current directory.
+      // The working database lives in the user's Documents folder, the template beside the program.
       _mainDbFile = System.IO.Path.Combine(_docDir, _mainDbFile);
+      _defaultDbFile = System.IO.Path.Combine(_productDir, _defaultDbFile);
 
       mnuEditSep.Visible = false;
       mnuEditModifyCase.Visible = false;

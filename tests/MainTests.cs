@@ -105,6 +105,7 @@ namespace AgeDB.Tests
 
 			string archive = Path.Combine( Path.GetTempPath(), Guid.NewGuid().ToString() + ".mdb" );
 			Ui.answer( archive + ">Save", "Yes" );
+			Environment.CurrentDirectory = Path.GetTempPath();
 			Ui.click( m, "mnuFileArchive" );
 			Ui.pump( 1000 );
 
