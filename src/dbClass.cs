@@ -19,6 +19,7 @@ namespace AgeDB
 		private string			_connStr = "DSN=MyDSN;uid=Admin;pwd=;";
 		private OdbcConnection	_conn = null;
 		private string[]		_lastQryColumns = null;
+		private string[]		_lastQryValues = null;
 		private Hashtable		_binaryData = new Hashtable();
 
 
@@ -90,12 +91,11 @@ namespace AgeDB
 			}
 
 			retVal = new Hashtable();
-			string[] flist = fields.Split('|');
+			string[] flist = _lastQryValues;
 			for( int f = 0; f < flist.Length; f++ )
 			{
-				// Column names come from the row doQuery just read, so the split values and
-				// _lastQryColumns line up by position. A value that itself contains '|' shifts
-				// every later column and can run past the end of the name array.
+				// Column names and values come from the row doQuery just read, so they line up
+				// by position, whatever '|' a value holds.
 				string fld = _lastQryColumns[f];
 				string val = flist[f];
 				retVal[fld] = val;
@@ -130,7 +130,7 @@ namespace AgeDB
 			}
 
 			retVal = new Hashtable();
-			string[] flist = fields.Split('|');
+			string[] flist = _lastQryValues;
 			for( int f = 0; f < flist.Length; f++ )
 			{
 				string fld = _lastQryColumns[f];
@@ -224,7 +224,12 @@ namespace AgeDB
 			cmd.Parameters.AddWithValue( "caseno", caseno );
 			try
 			{
-				cmd.ExecuteNonQuery();
+				// Images alone leave no set list
+				//
+				if( i > 0 )
+				{
+					cmd.ExecuteNonQuery();
+				}
 			}
 			catch( Exception e )
 			{
@@ -298,6 +303,7 @@ namespace AgeDB
 
 		public bool saveArchivedList(string[] list)
 		{
+			bool retVal = true; // default
 			string prev = null;
 			int count = list.Length;
 			for( int i = 0; i < count; i++ )
@@ -335,11 +341,12 @@ namespace AgeDB
 				}
 				catch( Exception e )
 				{
+					retVal = false;
 				}
 
 			}
 
-			return true;
+			return retVal;
 		}
 		
 		/// <summary>
@@ -350,6 +357,8 @@ namespace AgeDB
 		/// <returns></returns>
 		public bool saveListSelections(string lname, string[] list)
 		{
+			bool retVal = true; // default
+
 			// Clear the old ones
 			//
 			deleteListSelections( lname );
@@ -371,14 +380,15 @@ namespace AgeDB
 				cmd.Parameters.AddWithValue( "val", list[i] );
 				try
 				{
-					// An insert that fails is silently skipped, and the method still returns true.
+					// An insert that fails is skipped, and the method returns false.
 					cmd.ExecuteNonQuery();
 				}
 				catch( Exception e )
 				{
+					retVal = false;
 				}
 			}
-			return true;
+			return retVal;
 		}
 
 		/// <summary>
@@ -593,9 +603,11 @@ namespace AgeDB
 				rdr.Read();
 				int cols = rdr.FieldCount;
 				_lastQryColumns = new string[cols];
+				_lastQryValues = new string[cols];
 				for( int c = 0; c < cols; c++ )
 				{
 					_lastQryColumns[c] = rdr.GetName(c);
+					_lastQryValues[c] = "";
 					if( c > 0 )
 					{
 						// NULL columns add nothing between pipes. For example, columns a=1,
@@ -605,7 +617,8 @@ namespace AgeDB
 
 					if( !rdr.IsDBNull(c) )
 					{
-						retVal += getField( rdr, c );
+						_lastQryValues[c] = getField( rdr, c );
+						retVal += _lastQryValues[c];
 					}
 				}
 			}

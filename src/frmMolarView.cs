@@ -79,7 +79,7 @@ namespace AgeDB {
       int dw = (int)rcfDrawRect.Width;
 
       float scale = dw / (float)img.Width; // make an image the width of the printer
-      int dh = (int)(img.Height * scale);  // then scale the height
+      int dh = Math.Min((int)(img.Height * scale), (int)rcfDrawRect.Height);  // then scale the height, within the page
 
       Rectangle destRect = getDestRect(img.Width, img.Height, dx, dy, dw, dh);
 
